@@ -12,8 +12,9 @@ public abstract class Scene
 		Application.LoadLevel("Empty");
 		if (TextureManager.Instance != null)
 			Object.Destroy(TextureManager.Instance.gameObject);
-		if (GameObject.Find("AutoFade") != null)
-			Object.Destroy(GameObject.Find("AutoFade"));
+		GameObject fade = GameObject.Find("AutoFade");
+		if (fade != null)
+			Object.Destroy(fade);
 		Input.axes.Clear();
 		Input.keys.Clear();
 	}
