@@ -16,7 +16,7 @@ public class FindTargetScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		transform.LookAt(Camera.main.ScreenToWorldPoint( Target.transform.position),Vector3.forward);
+		transform.LookAt(Target.transform.position,Vector3.forward);
 
 	}
 }

@@ -40,14 +40,9 @@ namespace UnityEngine
 		}
 
 		// A screen point lies one unit a pixel from the camera's position.
-		public Vector3 ScreenToWorldPoint(Vector3 position)
-		{
-			return transform.position + position;
-		}
-
 		public Ray ScreenPointToRay(Vector3 position)
 		{
-			return new Ray { origin = ScreenToWorldPoint(position), direction = transform.forward };
+			return new Ray { origin = transform.position + position, direction = transform.forward };
 		}
 	}
 }

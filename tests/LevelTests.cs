@@ -188,6 +188,8 @@ public class LevelTests : Scene
 		Frames(1);
 		Assert.False(anim.GetBool("Grounded") || anim.GetBool("Sticked"));
 		Assert.True(turret.forward.x > 0);
+		Vector3 to = control.ActualPlayer.transform.position - turret.position;
+		Assert.Equal((to * (1 / Mathf.Sqrt(to.x * to.x + to.y * to.y + to.z * to.z))).ToString(), turret.forward.ToString());
 		Assert.False(Application.quitting);
 		Input.keys.Add(KeyCode.Escape);
 		Frames(1);
