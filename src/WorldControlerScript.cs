@@ -3,10 +3,10 @@ using UnityEngine;
 public class WorldControlerScript : MonoBehaviour {
 
 	/// <summary>
-	/// Doors is laid out path-major: door for path p at step i sits at p * CONSTANTE + i, so Doors
-	/// needs at least 3 * CONSTANTE entries.
+	/// Doors is laid out path-major: door for path p at step i sits at p * DOORS_PER_PATH + i, so
+	/// Doors needs at least 3 * DOORS_PER_PATH entries.
 	/// </summary>
-	private const int CONSTANTE = 3;
+	private const int DOORS_PER_PATH = 3;
 	public GameObject[] Doors;
 	public GameObject[] Paths;
 	public bool[] Visitados;
@@ -71,7 +71,7 @@ public class WorldControlerScript : MonoBehaviour {
 			for(int i = 0; i < 3; i++) {
 				// Marks the door at the new step on all three paths, e.g. CurrentIndex 1 tags
 				// Doors[1], Doors[4], Doors[7].
-				Doors[i * CONSTANTE + CurrentIndex].gameObject.tag = "Solved";
+				Doors[i * DOORS_PER_PATH + CurrentIndex].gameObject.tag = "Solved";
 			}
 			player.Checkpoint = false;
 			// CheckpointTimer keeps one checkpoint from advancing progress more than once within
@@ -103,7 +103,7 @@ public class WorldControlerScript : MonoBehaviour {
 			// Cycles 0, 1, 2, 0; Paths and BG need three entries.
 			CurrentPath = (CurrentPath + 1) % 3;
 			Debug.Log(CurrentPath);
-			Level = CurrentPath * CONSTANTE + CurrentIndex;
+			Level = CurrentPath * DOORS_PER_PATH + CurrentIndex;
 			Paths[CurrentPath].active = true;
 			BG[CurrentPath].renderer.enabled = true;
 			ActualPlayer.transform.position = Doors[Level].transform.position;
