@@ -163,8 +163,7 @@ public class Player : MonoBehaviour {
 			// to the retry scene.
 			Debug.Log ("Muerto");
 			rigidbody2D.AddForce(new Vector2(3000,3000));
-			Collider2D coll = GetComponent<Rigidbody2D>().GetComponent<BoxCollider2D>();
-			coll.enabled = false;
+			GetComponent<BoxCollider2D>().enabled = false;
 			AutoFade.LoadLevel("MediumAgain",1,0,Color.black);
 		}
 
